@@ -4,7 +4,7 @@ using System.Xml;
 
 namespace Utils
 {
-    class TCInfo
+    public class TCInfo
     {
         string xmlFilePath = "c://TCVersion.xml";
 
@@ -25,13 +25,11 @@ namespace Utils
             // file are not fetched. A missing or malformed file throws from Load; nothing here
             // catches it.
             doc.Load(xmlFilePath);
-            foreach (XmlNode node in doc.DocumentElement.GetElementsByTagName("ThinClient"))
+            foreach (XmlNode node in doc.GetElementsByTagName("ThinClient"))
             {
-                // This is a substring match, and the first match wins. Item "1" matches TCNum
-                // "12", and an empty item matches every node.
-                if (((XmlElement)node).GetAttribute("TCNum").Contains(item))
+                if (((XmlElement)node)["TCNum"].InnerText == item)
                 {
-                    Talk = ((XmlElement)node).GetAttribute("Verion");
+                    Talk = ((XmlElement)node)["Verion"].InnerText;
                     break;
                 }
             }
