@@ -58,9 +58,9 @@ namespace Utils
             }
             catch (Exception e)
             {
-                // Save failures are only printed, and the caller cannot tell that the write
-                // failed.
+                // Save failures are printed, then passed on to the caller.
                 Console.WriteLine(e.Message);
+                throw;
             }
 
         }

@@ -10,17 +10,19 @@ namespace Utils
         {
             bool IsOK = false;
 
-            Ping pingSend = new Ping();
-            // The timeout is in milliseconds. An unresolvable host throws a PingException rather
-            // than returning a failed status.
-            PingReply reply = pingSend.Send(ip, timeout);
-            if (reply.Status == IPStatus.Success)
+            using (Ping pingSend = new Ping())
             {
-                IsOK = true;
-            }
-            else
-            {
-                IsOK = false;
+                // The timeout is in milliseconds. An unresolvable host throws a PingException rather
+                // than returning a failed status.
+                PingReply reply = pingSend.Send(ip, timeout);
+                if (reply.Status == IPStatus.Success)
+                {
+                    IsOK = true;
+                }
+                else
+                {
+                    IsOK = false;
+                }
             }
             return IsOK;
         }
