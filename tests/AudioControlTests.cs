@@ -12,7 +12,7 @@ namespace tests
         {
             // The program's own build folder holds the stand-in libaudiocontrol.so beside it.
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(
-                Path.Combine("tests", "bin"), Path.Combine("002_audiocontroltest", "bin")), "audiocontroltest.exe");
+                Path.Combine("tests", "bin"), Path.Combine("audiocontroltest", "bin")), "audiocontroltest.exe");
             var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process p = Process.Start(start))
             {
