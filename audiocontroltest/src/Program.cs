@@ -45,8 +45,8 @@ namespace audiocontroltest
         /// </summary>
         static void Main(string[] args)
         {
-            bool window1 = IsRenderVisiable(1);
-            bool window2 = IsMicVisiable(1);
+            bool renderVisible = IsRenderVisiable(1);
+            bool micVisible = IsMicVisiable(1);
 
             // Each read starts from a known value, so an unchanged variable can be told apart from
             // the result.
