@@ -16,9 +16,9 @@ namespace Utils
             parentNode.AppendChild(node);
         }
 
-        public string XMLRead(string item)
+        public string XMLRead(string TCNum)
         {
-            string Talk = null;
+            string version = null;
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             // Only the reader disables XmlResolver, so external entities and DTDs named in the
@@ -27,14 +27,14 @@ namespace Utils
             doc.Load(xmlFilePath);
             foreach (XmlNode node in doc.GetElementsByTagName("ThinClient"))
             {
-                if (((XmlElement)node)["TCNum"].InnerText == item)
+                if (node["TCNum"].InnerText == TCNum)
                 {
-                    Talk = ((XmlElement)node)["Verion"].InnerText;
+                    version = node["Verion"].InnerText;
                     break;
                 }
             }
             // Returns null when no node matches.
-            return Talk;
+            return version;
         }
 
         public void XMLWrite(string TCNum, string Verion)
